@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;   // DllImport
+using System; // Exception
+using System.IO; // FileNotFoundException 
+using System.Windows.Forms;
+
+namespace Agilent.TorvaRex
+{
+    public class InstrumentDiscovery
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool ProcessMessage(ref System.Windows.Forms.Message m )
+        {
+            if( m.Msg == 537 /*WM_DEVICECHANGE*/ )	// Arrival/Removal of device
+            {
+                if( m.WParam.ToInt32() ==  7 )
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}
