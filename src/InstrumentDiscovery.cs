@@ -8,7 +8,7 @@ namespace Agilent.TorvaRex
     public class InstrumentDiscovery
     {
         [return: MarshalAs(UnmanagedType.U1)]
-        public static bool ProcessMessage(ref System.Windows.Forms.Message m )
+        public static bool ProcessMessage(ref Message m )
         {
             if( m.Msg == 537 /*WM_DEVICECHANGE*/ )	// Arrival/Removal of device
             {
