@@ -1,6 +1,4 @@
 using System.Runtime.InteropServices;   // DllImport
-using System; // Exception
-using System.IO; // FileNotFoundException 
 using System.Windows.Forms;
 
 namespace Agilent.TorvaRex

@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices;   // DllImport
 using System; // Exception
 
 namespace Agilent.TorvaRex
