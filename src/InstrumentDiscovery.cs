@@ -1,4 +1,4 @@
-using System.Runtime.InteropServices;   // DllImport
+using System.Runtime.InteropServices;   // MarshalAs
 using System.Windows.Forms;
 
 namespace Agilent.TorvaRex
